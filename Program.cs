@@ -14,6 +14,7 @@ public class Scene
 	public CarControl car = new GameObject().AddComponent<CarControl>();
 	public CameraSwitcher cameraTarget = new GameObject().AddComponent<CameraSwitcher>();
 	public CamSmoothFollow cam = new GameObject().AddComponent<CamSmoothFollow>();
+	private Component[] objects;
 
 	public Scene()
 	{
@@ -26,12 +27,13 @@ public class Scene
 		pedal.carcontrol = car;
 		cam.target = cameraTarget.transform;
 		cameraTarget.camSmoothFollow = cam;
+		objects = new Component[] { wheel, pedal, car, cameraTarget, cam };
 		Send("Start");
 	}
 
 	private void Send(string message)
 	{
-		foreach (Component o in new Component[] { wheel, pedal, car, cameraTarget, cam })
+		foreach (Component o in objects)
 			o.gameObject.SendMessage(message);
 	}
 
