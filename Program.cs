@@ -9,7 +9,7 @@ while ((line = Console.ReadLine()) != null)
 
 public class Scene
 {
-	public digon wheel = new GameObject().AddComponent<digon>();
+	public SteeringWheel wheel = new GameObject().AddComponent<SteeringWheel>();
 	public GearButtonInput pedal = new GameObject().AddComponent<GearButtonInput>();
 	public CarControl car = new GameObject().AddComponent<CarControl>();
 	public CameraSwitcher cameraTarget = new GameObject().AddComponent<CameraSwitcher>();

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public class digon : MonoBehaviour
+public class SteeringWheel : MonoBehaviour
 {
 	public float maksimumDonusAcisi = 500;
 	
