@@ -8,7 +8,7 @@ public class SteeringWheel : MonoBehaviour
 	
 	public float direksiyonEbat = 250;
 	
-	public Vector2 deltaPivot = (Vector2.zero);
+	public Vector2 deltaPivot = Vector2.zero;
 	
 	public float direksiyonDuzelmeHizi = 200;
 	
@@ -52,7 +52,7 @@ public class SteeringWheel : MonoBehaviour
 	public virtual void  Update()
 	{
 		// Gözlemlenen direksiyonEgim değerini, işlemler başlamadan önce eskitiyoruz:
-		float controlInput = direksiyonEgim;
+		float oncekiEgim = direksiyonEgim;
 		
 		// Direksiyon şu anda tutuluyorsa bu direksiyon açısını güncele:
 		if (direksiyonTutuluyor)
@@ -120,7 +120,7 @@ public class SteeringWheel : MonoBehaviour
 		}
 		
 		// direksiyonEgim değiştiyse, gelen yeni değeri bütün bildirim alanlarına ilet:
-		if (direksiyonEgim != controlInput)
+		if (direksiyonEgim != oncekiEgim)
 		{
 			for (int i = 0; i < SteeringWheelRotatedListeners.Length; i++)
 				SteeringWheelRotatedListeners[i].SendMessage("SteeringWheelRotated", direksiyonEgim, SendMessageOptions.DontRequireReceiver);
