@@ -24,7 +24,7 @@ public class GearButtonInput : MonoBehaviour
     
 	public virtual void  Update()
 	{
-        if (drag == true) //Oyundaki butonun üstünden parman kalkmaması gerekiyor, yoksa drag false döner düz gider araba.
+        if (drag) //Oyundaki butonun üstünden parman kalkmaması gerekiyor, yoksa drag false döner düz gider araba.
         {
             if (dir == 0)
 			{
@@ -50,8 +50,8 @@ public class GearButtonInput : MonoBehaviour
     }
 	
 	
-	public virtual void  vites(float p1)
+	public virtual void  vites(float direction)
 	{
-		dir = p1;
+		dir = direction;
 	}
 }
